@@ -54,6 +54,7 @@ public class SimpleInfo :  MonoBehaviour
     public void DragOn()
     {
         Debug.Log("drag on");
+        LeanTouch.OnFingerDrag -= OnFingerDrag;
         LeanTouch.OnFingerDrag += OnFingerDrag;
     }
 
