@@ -149,7 +149,7 @@ public class SimpleInfo :  MonoBehaviour
         DragOff();
 
         // Scale 1.1 moves the camera 0.7 units along -z; a scale below 1 moves it the other way.
-        arcamera.position = arcamera.position - new Vector3(0f, 0f, ((scale) - 1f) * 7f);
+        arcamera.position = arcamera.position - new Vector3(0f, 0f, (scale - 1f) * 7f);
     }
 
     public void OnTwistDegrees(float angle)
